@@ -15,8 +15,6 @@ public class Program
             new EchoServer((IPAddress)null, 7),
             new DiscardServer((IPAddress)null, 9),
             new DaytimeServer((IPAddress)null, 13),
-            new TimeServer((IPAddress)null, 37),
-            new ChargenServer((IPAddress)null, 19),
         };
 
         // Start the services
